@@ -1,6 +1,7 @@
 using System.IO.Ports;
 using System;
 using System.IO;
+using System.Threading;
 
 namespace calib323_pc
 {
@@ -21,6 +22,13 @@ namespace calib323_pc
         private Stream openBaseStream = null;
 
         /// <summary>
+        /// Mono never raises SerialPort.DataReceived, so this event takes its place and is raised
+        /// by the reader thread that Open() starts.
+        /// </summary>
+        public new event SerialDataReceivedEventHandler DataReceived;
+        private volatile Thread reader = null;
+
+        /// <summary>
         /// This hides SerialPort.Open rather than overriding it, so a call through a SerialPort
         /// reference skips the bookkeeping below.
         /// </summary>
@@ -33,6 +41,39 @@ namespace calib323_pc
             // Captured while the port is open, because the inherited BaseStream may be null by the
             // time Dispose runs.
             this.openBaseStream = this.BaseStream;
+
+            // Only one reader runs: the previous one ends once it is no longer the current reader.
+            Thread previous = reader;
+            reader = new Thread(ReadLoop);
+            reader.IsBackground = true;
+            if (previous != null)
+            {
+                previous.Join();
+            }
+            reader.Start();
+        }
+
+        /// <summary>
+        /// Raises DataReceived while bytes wait, until the port closes or another Open() replaces
+        /// this reader.
+        /// </summary>
+        private void ReadLoop()
+        {
+            while (reader == Thread.CurrentThread && this.IsOpen)
+            {
+                try
+                {
+                    if (this.BytesToRead > 0 && DataReceived != null)
+                    {
+                        DataReceived(this, null);
+                    }
+                }
+                catch (Exception)
+                {
+                    // The port was closed while it was read: the loop condition ends the reader.
+                }
+                Thread.Sleep(5);
+            }
         }
 
         protected override void Dispose(bool disposing)

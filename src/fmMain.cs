@@ -112,7 +112,7 @@ namespace calib323_pc
         internal int cmdMode = NON_ID;
         internal int cmdModesub = 0;
         //送信命令文字列
-        string EnqCmd = "";
+        string EnqCmd = STX + ENQ + ETX;
         //キャリブデータ 管理構造体　配列
         AdcType[] AdcCalib = new AdcType[1];
         RomDataType[] RomWrData = new RomDataType[1];
@@ -2047,6 +2047,22 @@ namespace calib323_pc
             }
 
             return ret;
+        }
+
+        // キャリブレーション結果　ソースファイル出力（ReadCalibFile で読み戻せる形式）
+        private int WriteCalibData(string path) {
+            string text = ".SECTION C$AT$323$TBL,DATA\r\n";
+
+            text += ".ORG H'" + addrList[romAdr_bk] + "\r\n";
+            text += TABLE_NAME1 + ":\r\n";
+            for (int i = 0; i < 8; i++) {
+                text += "\t.DATA.W H'" + paraList[i] + "\r\n";
+                text += "\t.DATA.L H'" + RomWrData[0].Zs[i].ToString("X6") + "\r\n";
+                text += "\t.DATA.L H'" + RomWrData[0].Fs[i].ToString("X6") + "\r\n";
+            }
+            text += ".END\r\n";
+
+            return WriteTextFile(path, text);
         }
 
         #endregion
