@@ -2051,16 +2051,16 @@ namespace calib323_pc
 
         // キャリブレーション結果　ソースファイル出力（ReadCalibFile で読み戻せる形式）
         private int WriteCalibData(string path) {
-            string text = ".SECTION C$AT$323$TBL,DATA\r\n";
+            string text = "\t.SECTION C$AT$323$TBL,DATA\r\n";
 
-            text += ".ORG H'" + addrList[romAdr_bk] + "\r\n";
+            text += "\t.ORG H'" + addrList[romAdr_bk] + "\r\n";
             text += TABLE_NAME1 + ":\r\n";
             for (int i = 0; i < 8; i++) {
                 text += "\t.DATA.W H'" + paraList[i] + "\r\n";
                 text += "\t.DATA.L H'" + RomWrData[0].Zs[i].ToString("X6") + "\r\n";
                 text += "\t.DATA.L H'" + RomWrData[0].Fs[i].ToString("X6") + "\r\n";
             }
-            text += ".END\r\n";
+            text += "\t.END\r\n";
 
             return WriteTextFile(path, text);
         }

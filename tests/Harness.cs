@@ -96,8 +96,8 @@ namespace calib323_pc.Tests
                 {
                     handled.Add(f);
                     Messages.Add((string)Get(f, "msgbox_text"));
-                    Button[] buttons = ((Button[])Get(f, "buttons")).Where(b => b != null).ToArray();
-                    (buttons.FirstOrDefault(b => b.DialogResult == Answer) ?? buttons[0]).PerformClick();
+                    // はい／いいえ の質問には Answer、OK だけのメッセージには OK で答える
+                    f.DialogResult = ((Button[])Get(f, "buttons")).Count(b => b != null) == 1 ? DialogResult.OK : Answer;
                 }
                 else if (type == "DialogForm")
                 {
@@ -109,15 +109,19 @@ namespace calib323_pc.Tests
                 else if (f is fmDispRom || f is fmDispFile)
                 {
                     handled.Add(f);
-                    try
+                    // タイマーの外で動かし、子画面の中のメッセージボックスにもこのタイマーが答えられるようにする
+                    f.BeginInvoke(new Action(() =>
                     {
-                        OnChild(f);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                    }
-                    f.Close();
+                        try
+                        {
+                            OnChild(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = ex;
+                        }
+                        f.Close();
+                    }));
                 }
             }
         }
