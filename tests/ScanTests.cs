@@ -65,5 +65,22 @@ namespace calib323_pc.Tests
                 Assert.Empty(ui.Messages);
             }
         }
+
+        // フリースキャン中の他のコマンドは、先にフリースキャンを止めてから実行する
+        [Fact]
+        public void OtherCommandsStopTheFreeScanFirst()
+        {
+            using (Board board = new Board())
+            using (Ui ui = new Ui(Board.ComNum))
+            {
+                ui.Click("btnFreeScan");
+                Assert.True(Ui.WaitFor(() => board.Requests("G0:").Length > 0));
+                ui.Click("btnAdcZsr");
+                Assert.True(ui.WaitIdle());
+                Assert.Equal(new[] { "F0:E", "P0:1 174", "B0:Z", "S0:Z" }, board.Requests("").Where(r => r[0] != 'G').Skip(1));
+                Assert.Equal("840000", ui.Text("lblAdcZsr"));
+                Assert.Equal("フリースキャン開始", ui.Text("btnFreeScan"));
+            }
+        }
     }
 }
