@@ -144,6 +144,7 @@ namespace BoardStub
                 string ch = request.Substring(1, 1);
                 int chNo = Convert.ToInt32(ch, 16);
                 string arg = request.Substring(3);
+                string reply;
                 if (request[2] != ':')
                 {
                     return NAK;
@@ -187,7 +188,7 @@ namespace BoardStub
                         }
                         return "F0:O";
                     case 'G':
-                        string reply = "G" + irq + ":O";
+                        reply = "G" + irq + ":O";
                         for (int i = 0; i < 8; i++)
                         {
                             reply += Reading(i).ToString("X6");
