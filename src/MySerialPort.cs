@@ -110,10 +110,10 @@ namespace calib323_pc
             }
             catch
             {
-                // If base.Dispose throws, the stored stream is closed and disposal is attempted
-                // once more, so a second failure reaches the caller.
+                // If base.Dispose throws, the stored stream, if any, is closed and disposal is
+                // attempted once more, so a second failure reaches the caller.
                 userOpen = false;
-                if (disposing)
+                if (disposing && openBaseStream != null)
                 {
                     openBaseStream.Close();
                 }

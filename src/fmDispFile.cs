@@ -71,6 +71,7 @@ namespace calib323_pc
             Graphics G = panel1.CreateGraphics();
 
             ControlPaint.DrawBorder3D(G, panel1.ClientRectangle, Border3DStyle.Raised);
+            G.Dispose();
         }
 
         private void panel2_Paint(object sender, PaintEventArgs e)
@@ -78,6 +79,7 @@ namespace calib323_pc
             Graphics G = panel2.CreateGraphics();
 
             ControlPaint.DrawBorder3D(G, panel2.ClientRectangle, Border3DStyle.Etched);
+            G.Dispose();
         }
 
         private void panel3_Paint(object sender, PaintEventArgs e)
@@ -85,6 +87,7 @@ namespace calib323_pc
             Graphics G = panel3.CreateGraphics();
 
             ControlPaint.DrawBorder3D(G, panel3.ClientRectangle, Border3DStyle.Etched);
+            G.Dispose();
         }
     }
 }

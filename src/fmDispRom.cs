@@ -927,14 +927,15 @@ namespace calib323_pc
         }
 
         /// <summary>
-        /// Draws the border through CreateGraphics instead of e.Graphics, and the Graphics object
-        /// is not disposed.
+        /// Draws the border through CreateGraphics instead of e.Graphics, and then disposes the
+        /// Graphics object.
         /// </summary>
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = this.panel1.CreateGraphics();
             Rectangle r = this.panel1.ClientRectangle;
             ControlPaint.DrawBorder3D(g, r, Border3DStyle.Raised);
+            g.Dispose();
         }
 
         private void btnDispClose_Click(object sender, EventArgs e)
@@ -947,6 +948,7 @@ namespace calib323_pc
             Graphics g = this.panel2.CreateGraphics();
             Rectangle r = this.panel2.ClientRectangle;
             ControlPaint.DrawBorder3D(g, r, Border3DStyle.Etched);
+            g.Dispose();
         }
 
         private void panel3_Paint(object sender, PaintEventArgs e)
@@ -954,6 +956,7 @@ namespace calib323_pc
             Graphics g = this.panel3.CreateGraphics();
             Rectangle r = this.panel3.ClientRectangle;
             ControlPaint.DrawBorder3D(g, r, Border3DStyle.Etched);
+            g.Dispose();
         }
 
         /// <summary>

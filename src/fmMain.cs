@@ -1963,6 +1963,7 @@ namespace calib323_pc
         {
             Graphics g = panel1.CreateGraphics();
             ControlPaint.DrawBorder3D(g, panel1.ClientRectangle, Border3DStyle.Etched);
+            g.Dispose();
         }
         #endregion
 
