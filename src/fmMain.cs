@@ -375,7 +375,7 @@ namespace calib323_pc
                 AdcCalib[0].fwIdx[i] = 15;
                 cmbFw_m[i].SelectedIndex = 15;
                 AdcMon.fwIdx[i] = 15;
-                cmbRange[i].SelectedIndex = 5;
+                cmbRange[i].SelectedIndex = RANGE_DFLT;
                 AdcCalib[0].rangeIdx[i] = 4;
 
                 AdcCalib[0].Zsr[i] = CH_ZS_DFLT;
@@ -628,7 +628,7 @@ namespace calib323_pc
             {
                 return;
             }
-            if (cmdMode == 6)
+            if (cmdMode == G_ID)
             {
                 MesStopFscan();
                 cmbComPort.Text = comName;
@@ -653,7 +653,7 @@ namespace calib323_pc
         private void cmbBrate_SelectionChangeCommitted(object sender, EventArgs e)
         {
             string strBRate;
-            if (cmdMode == 6)
+            if (cmdMode == G_ID)
             {
                 MesStopFscan();
                 cmbBrate.Text = serialPort1.BaudRate.ToString();
@@ -680,7 +680,7 @@ namespace calib323_pc
             int ret;
             int resetCmdCnt = 0;
 
-            if (cmdMode != 6) {
+            if (cmdMode != G_ID) {
                 return 0;
             }
 
@@ -1556,10 +1556,10 @@ namespace calib323_pc
             timer1.Enabled = false;
             msgText = "CAT応答異常!!　　　";
             MessageBox.Show(msgText, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            if (cmdMode == 6) {
-                cmdMode = 5;
+            if (cmdMode == G_ID) {
+                cmdMode = F_ID;
             } else {
-                cmdMode = 0;
+                cmdMode = NON_ID;
             }
             cmdModesub = 0;
             timer1.Enabled = true;
@@ -1574,7 +1574,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
@@ -1601,7 +1601,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
@@ -1627,7 +1627,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
@@ -1651,7 +1651,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
@@ -1694,7 +1694,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
@@ -1726,7 +1726,7 @@ namespace calib323_pc
                 DispIntNum();
                 cmdMode = F_ID;
                 cmdModesub = 0;
-            } else if (cmdMode == 6) {
+            } else if (cmdMode == G_ID) {
                 gcmdCancel = 1;
             }
         }
@@ -1758,7 +1758,7 @@ namespace calib323_pc
         {
             for (int i = 0; i < 8; i++) {
                 if (cmbChop[i].Focused) {
-                    if (cmdMode == 6) {
+                    if (cmdMode == G_ID) {
                         if (StopFscanMode() != 0) {
                             cmbChop[i].SelectedIndex = AdcCalib[0].chopIdx[i];
                             return;
@@ -1779,7 +1779,7 @@ namespace calib323_pc
         {
             for (int i = 0; i < 8; i++) {
                 if (cmbFw[i].Focused) {
-                    if (cmdMode == 6) {
+                    if (cmdMode == G_ID) {
                         if (StopFscanMode() != 0) {
                             cmbFw[i].SelectedIndex = AdcCalib[0].fwIdx[i];
                             return;
@@ -1800,7 +1800,7 @@ namespace calib323_pc
         {
             for (int i = 0; i < 8; i++) {
                 if (cmbChop_m[i].Focused) {
-                    if (cmdMode == 6) {
+                    if (cmdMode == G_ID) {
                         if (StopFscanMode() != 0) {
                             cmbChop_m[i].SelectedIndex = AdcMon.chopIdx[i];
                             return;
@@ -1820,7 +1820,7 @@ namespace calib323_pc
         {
             for (int i = 0; i < 8; i++) {
                 if (cmbFw_m[i].Focused) {
-                    if (cmdMode == 6) {
+                    if (cmdMode == G_ID) {
                         if (StopFscanMode() != 0) {
                             cmbFw_m[i].SelectedIndex = AdcMon.fwIdx[i];
                             return;
@@ -1904,7 +1904,7 @@ namespace calib323_pc
 
                     int backToRangeIdx;
 
-                    if (cmdMode == 6) {
+                    if (cmdMode == G_ID) {
                         if (StopFscanMode() != 0) {
                             backToRangeIdx = AdcCalib[0].rangeIdx[i];
                             cmbRange[i].SelectedIndex = back_to_cmbRange[backToRangeIdx];
@@ -1976,7 +1976,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
@@ -2075,7 +2075,7 @@ namespace calib323_pc
                 return;
             }
 
-            if (cmdMode == 6) {
+            if (cmdMode == G_ID) {
                 if (StopFscanMode() != 0) {
                     return;
                 }
