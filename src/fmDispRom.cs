@@ -9,7 +9,7 @@ namespace calib323_pc
     public class fmDispRom : Form
     {
         /// <summary>
-        /// These ids are not used anywhere in this form; the owner's cmdMode uses its own numbers.
+        /// The same ids as the owner's cmdMode.
         /// </summary>
         private const int NON_ID = 0;
         private const int ENQ_ID = 1;
@@ -922,8 +922,8 @@ namespace calib323_pc
             this.cmbRomAddr.Items.Clear();
             // Owner must be set to an fmMain before the form loads, or the cast throws. romAdr_bk
             // must be a valid index into addrList, or setting SelectedIndex throws.
-            this.cmbRomAddr.Items.AddRange(((fmMain)base.Owner).addrList);
-            this.cmbRomAddr.SelectedIndex = ((fmMain)base.Owner).romAdr_bk;
+            this.cmbRomAddr.Items.AddRange(((fmMain)this.Owner).addrList);
+            this.cmbRomAddr.SelectedIndex = ((fmMain)this.Owner).romAdr_bk;
         }
 
         /// <summary>
@@ -933,51 +933,49 @@ namespace calib323_pc
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = this.panel1.CreateGraphics();
-            Rectangle r = this.panel1.ClientRectangle;
-            ControlPaint.DrawBorder3D(g, r, Border3DStyle.Raised);
+            ControlPaint.DrawBorder3D(g, this.panel1.ClientRectangle, Border3DStyle.Raised);
             g.Dispose();
         }
 
         private void btnDispClose_Click(object sender, EventArgs e)
         {
-            base.Close();
+            this.Close();
         }
 
         private void panel2_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = this.panel2.CreateGraphics();
-            Rectangle r = this.panel2.ClientRectangle;
-            ControlPaint.DrawBorder3D(g, r, Border3DStyle.Etched);
+            ControlPaint.DrawBorder3D(g, this.panel2.ClientRectangle, Border3DStyle.Etched);
             g.Dispose();
         }
 
         private void panel3_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = this.panel3.CreateGraphics();
-            Rectangle r = this.panel3.ClientRectangle;
-            ControlPaint.DrawBorder3D(g, r, Border3DStyle.Etched);
+            ControlPaint.DrawBorder3D(g, this.panel3.ClientRectangle, Border3DStyle.Etched);
             g.Dispose();
         }
 
         /// <summary>
         /// Requests a display refresh without reading anything itself: the owner fmMain is expected
-        /// to pick up cmdMode 7 and fill the per-channel labels. Storing the selected index in
+        /// to pick up cmdMode R_ID and fill the per-channel labels. Storing the selected index in
         /// romAdr_bk also makes the next Load reselect the same address.
         /// </summary>
         private void btnDispRom_Click(object sender, EventArgs e)
         {
-            ((fmMain)base.Owner).romAdr_bk = this.cmbRomAddr.SelectedIndex;
-            ((fmMain)base.Owner).cmdMode = 7;
-            ((fmMain)base.Owner).cmdModesub = 0;
+            ((fmMain)this.Owner).romAdr_bk = this.cmbRomAddr.SelectedIndex;
+            ((fmMain)this.Owner).cmdMode = R_ID;
+            ((fmMain)this.Owner).cmdModesub = 0;
         }
 
         /// <summary>
-        /// Erase is only offered when the owner's cmdMode is 0; while another command is pending
-        /// the click does nothing, with no message, so an erase never overwrites a running command.
+        /// Erase is only offered when the owner's cmdMode is NON_ID; while another command is
+        /// pending the click does nothing, with no message, so an erase never overwrites a running
+        /// command.
         /// </summary>
         private void btnRomErase_Click(object sender, EventArgs e)
         {
-            if (((fmMain)base.Owner).cmdMode == 0)
+            if (((fmMain)this.Owner).cmdMode == NON_ID)
             {
                 string str = "EEPROMの" + Environment.NewLine;
                 str += "全データを消去します。" + Environment.NewLine;
@@ -986,8 +984,8 @@ namespace calib323_pc
                 // leaves cmdMode untouched.
                 if (MessageBox.Show(str, "警告・確認", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
-                    ((fmMain)base.Owner).cmdMode = 9;
-                    ((fmMain)base.Owner).cmdModesub = 0;
+                    ((fmMain)this.Owner).cmdMode = E_ID;
+                    ((fmMain)this.Owner).cmdModesub = 0;
                 }
             }
         }
