@@ -321,8 +321,6 @@ namespace calib323_pc
 
         private void fmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            int ret;
-
             msgText = "プログラムを終了します。\r\n";
             msgText += "よろしいですか？";
             var result = MessageBox.Show(msgText, "警告・確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
@@ -331,7 +329,7 @@ namespace calib323_pc
                     serialPort1.Close();
                 }
                 if (comChangeFlag == 1 & comPortError == 0) {
-                    ret = WriteComNum();
+                    WriteComNum();
                 }
             } else {
                 e.Cancel = true;
@@ -1182,10 +1180,10 @@ namespace calib323_pc
             int fsIdx = AdcCalib[0].rangeIdx[ch];
 
             if ((AdcCalib[0].rangeIdx[ch] & 0x01) == 0) {
-                volt = bind * volt_fs[fsIdx] / (double)(cnv_fs / 2);
+                volt = bind * volt_fs[fsIdx] / (cnv_fs / 2);
 
             } else {
-                volt = bind * volt_fs[fsIdx] / (double)cnv_fs;
+                volt = bind * volt_fs[fsIdx] / cnv_fs;
             }
 
             return volt;
@@ -1197,7 +1195,7 @@ namespace calib323_pc
         private void RcmdProc()
         {
 
-            string msg, resStr;
+            string msg;
             int i;
             int key, wkCal;
 
@@ -1221,9 +1219,8 @@ namespace calib323_pc
                     if (RsStep == 2) {
                         //受信データ読み出し
                         msg = RecData.Substring(0, 4);
-                        resStr = msg;
 
-                        if (resStr == Rres) {
+                        if (msg == Rres) {
                             key = 4;
                             for (i = 0; i < 8; i++)
 
@@ -1267,7 +1264,7 @@ namespace calib323_pc
         string Wres;
         private void WcmdProc()
         {
-            string msg, resStr;
+            string msg;
 
             switch (cmdModesub)
             {
@@ -1296,9 +1293,8 @@ namespace calib323_pc
                     if (RsStep == 2) {
                         //受信データ読み出し
                         msg = RecData.Substring(0, 4);
-                        resStr = msg;
 
-                        if (resStr == Wres) {
+                        if (msg == Wres) {
                             System.Threading.Thread.Sleep(15);
                             cmdMode = NON_ID;
                             cmdModesub = 0;
@@ -2362,8 +2358,7 @@ namespace calib323_pc
             }
 
             cnvVal = 0;
-            bool result = TryToInt32(strLine, ref cnvVal, conv_level_num);
-            return result;
+            return TryToInt32(strLine, ref cnvVal, conv_level_num);
         }
 
         private bool TryToInt32(string strVal, ref int cnvVal, int fbase) {
